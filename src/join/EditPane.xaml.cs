@@ -1,0 +1,14 @@
+using System.Windows.Controls;
+
+namespace vspd.join
+{
+
+public partial class EditPane : UserControl
+{
+    /// <summary>
+    /// Code-behind only builds the XAML content; the pane has no logic.
+    /// </summary>
+    public EditPane() => InitializeComponent();
+}
+
+}

@@ -1,0 +1,14 @@
+using System.Windows.Controls;
+
+namespace vspd.loopback
+{
+
+public partial class EditPane : UserControl
+{
+    /// <summary>
+    /// Code-behind only builds the XAML content; the pane has no logic.
+    /// </summary>
+    public EditPane() => InitializeComponent();
+}
+
+}

@@ -1,0 +1,92 @@
+#pragma warning disable 1591
+
+using System;
+using System.Runtime.InteropServices;
+using System.Windows;
+using System.Windows.Controls;
+using Microsoft.Win32;
+using Newtonsoft.Json;
+using vspd.vm;
+using vspd.wiring;
+using Enum = System.Enum;
+using Path = System.Windows.Shapes.Path;
+using System.ServiceProcess;
+using System.Windows.Markup;
+using System.Xaml;
+using System.Security.Cryptography.X509Certificates;
+using System.IO;
+
+namespace vspd
+{
+    public class Pair : PairBase
+    {
+        public Pair() : base() {}
+        public Pair(string com1,  string com2) : base(com1, com2) {}
+
+        public override void UpdateInfo()
+        {
+            // Only the first port on each side is queried, so FixInvariants must have run before
+            // this.
+            var InPort  = In [0];
+            var OutPort = Out[0];
+
+            // An Id of -1 means unresolved; ports are matched by name within this pair's user
+            // session.
+            if (InPort.Id == -1 || OutPort.Id == -1)
+            {
+                foreach (var p in Control.Instance.ListVirtualPorts())
+                {
+                    if (p.UserSession != User) continue;
+                    if (p.Name == InPort .Name) InPort .Id = (int)p.Id;
+                    else if (p.Name == OutPort.Name) OutPort.Id = (int)p.Id;
+                }
+            }
+
+            Control.Instance.QueryPair(Com1, User, (ptr, p3) =>
+            {
+                InPort .UpdateVirtualPort(ptr, p3);
+                OutPort.UpdateVirtualPort(ptr, p3);
+
+                StrictBaudrate = p3.State.HasFlag(Status.StrictBaudrate);
+                // A zero offset means the driver sent no session name, so User becomes empty.
+                User           = p3.UserSessionOffset != 0 ? Marshal.PtrToStringUni(ptr + p3.UserSessionOffset) : string.Empty;
+
+                bool brk = p3.State.HasFlag(Status.Break);
+                // SetBreakStatus runs only on a change, not on every refresh.
+                if (IsBroken != brk)
+                {
+                    IsBroken = brk;
+                    SetBreakStatus(brk);
+                }
+            });
+        }
+
+        public override void FixInvariants()
+        {
+            this.EnsureOne(false, PortMode.VSPD);
+            this.EnsureOne(true , PortMode.VSPD);
+        }
+
+        protected override void OnBreak()
+        {
+            // Requests the opposite of the current break state, then refreshes so IsBroken
+            // reflects what the driver reports.
+            if (Control.Instance.SetBreak(Com1, User, !IsBroken)) UpdateInfo();
+        }
+
+        public override IBundleEditorVM CreateEditVM(MainWindowVM mainVM, object arg)
+        {
+            return new pair.EditVM(this, mainVM.GetBusyPorts(this), mainVM.Wirings);
+        }
+
+        public override void LoadExtraSettings(RegistryKey rk)
+        {
+            // A missing value leaves the current setting unchanged; a stored value must be a DWORD
+            // for the int cast.
+            var dtr = (int?)rk.GetValue("DTR");
+            if (dtr != null) DTR = (SignalLine)dtr;
+            var rts = (int?)rk.GetValue("RTS");
+            if (rts != null) RTS = (SignalLine)rts;
+        }
+    };
+}

@@ -1,0 +1,19 @@
+using System.Windows;
+using System.Windows.Controls;
+
+namespace vspd.switch_
+{
+    /// <summary>
+    /// Interaction logic for InfoPane.xaml
+    /// </summary>
+    public partial class InfoPane : UserControl
+    {
+        /// <summary>
+        /// Info panel for a switch rule; all content comes from its XAML.
+        /// </summary>
+        public InfoPane()
+        {
+            InitializeComponent();
+        }
+    }
+}
