@@ -1,5 +1,5 @@
 using System.Windows;
-using Meltara;
+using Eltima;
 
 namespace vspd
 {

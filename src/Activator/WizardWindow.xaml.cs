@@ -11,6 +11,11 @@ namespace vspd.Activator
     {
         private WizardModel model;
 
+        public WizardWindow()
+        {
+            InitializeComponent();
+        }
+
         void IWizardWindow.ShowWizard(object parent)
         {
             ShowWizard((Window) parent);

@@ -1,6 +1,5 @@
 #nullable enable
 using System.Windows;
-using ControlBase;
 
 namespace vspd.loopback
 {

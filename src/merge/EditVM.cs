@@ -5,9 +5,7 @@ using System.Reactive.Linq;
 using System.Windows.Controls;
 using Reactive.Bindings;
 using Reactive.Bindings.Helpers;
-using vspd.common;
 using vspd.vm;
-using static vspd.reflection.Reflection;
 
 namespace vspd.merge
 {

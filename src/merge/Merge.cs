@@ -1,7 +1,7 @@
 using System;
 using System.Windows;
 using vspd.vm;
-using static vspd.bundle.Bundle;
+using static vspd.Bundle;
 
 namespace vspd.merge
 {

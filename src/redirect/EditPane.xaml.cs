@@ -2,7 +2,7 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using Meltara;
+using Eltima;
 
 namespace vspd.redirect
 {

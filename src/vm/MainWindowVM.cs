@@ -87,6 +87,19 @@ namespace vspd.vm
                 },
                 (_) => !(ActivePane is EditorFrame)
             );
+            // A share's application is edited in the share's editor, one of another bundle's
+            // shared port in that port's own editor.
+            EditAppCmd = new Command(
+                (p) =>
+                {
+                    var app = (SharedPortApp)p;
+                    if (Selected is share.Share share)
+                        share.EditApp(app);
+                    else
+                        EditSharedPort(app.Port, app);
+                },
+                (p) => p is SharedPortApp && !(ActivePane is EditorFrame)
+            );
 
             Control.Instance.UpdateLicense();
             Control.Instance.ObserveProperty(c => c.IsConnected, true).ObserveOnUIDispatcher().Subscribe(
@@ -829,5 +842,6 @@ namespace vspd.vm
         }
 
         public Command HideAdCmd { get; }
+        public Command EditAppCmd { get; }
     }
 }

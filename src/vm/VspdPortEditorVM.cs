@@ -3,6 +3,7 @@ using System;
 using System.Windows;
 using System.Collections.Generic;
 using Eltima;
+using vspd.bundle;
 
 namespace vspd.vm
 {

@@ -1,0 +1,11 @@
+using System.Windows;
+
+namespace vspd
+{
+    /// <summary>
+    /// The program: it opens the main window.
+    /// </summary>
+    public partial class App : Application
+    {
+    }
+}
