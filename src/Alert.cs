@@ -11,10 +11,9 @@ namespace vspd
         {
             Show(new Utils.AlertWindow
             {
-                Title = image == MessageBoxImage.Hand ? Properties.Resources.IDSA_title_error : null,
                 FirstLine = message,
                 OkButtonText = Properties.Resources.Alert_Btn_Ok,
-            });
+            }, image);
         }
 
         /// <summary>
@@ -24,18 +23,20 @@ namespace vspd
         {
             return Show(new Utils.AlertWindow
             {
-                Title = image == MessageBoxImage.Hand ? Properties.Resources.IDSA_title_error : null,
                 FirstLine = message,
                 OkButtonText = ok ?? Properties.Resources.Alert_Btn_Yes,
                 CancelButtonText = cancel ?? Properties.Resources.Alert_Btn_No,
-            });
+            }, image);
         }
 
         /// <summary>
-        /// The main window owns the alert once it is shown; before that the alert has no owner.
+        /// An error is titled so; the main window owns the alert once it is shown, and before that
+        /// the alert has no owner.
         /// </summary>
-        private static bool Show(Utils.AlertWindow model)
+        private static bool Show(Utils.AlertWindow model, MessageBoxImage image)
         {
+            if (image == MessageBoxImage.Hand)
+                model.Title = Properties.Resources.IDSA_title_error;
             var owner = Application.Current.MainWindow;
             return Activator.AlertWindow.Run(model, owner != null && owner.IsVisible ? owner : null);
         }
