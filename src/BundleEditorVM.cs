@@ -19,6 +19,7 @@ namespace vspd
         protected readonly List<PortVM> outsBackup;
         private string bundleName;
         private bool strictBaudrate;
+        private E editor;
 
         protected BundleEditorVM(T model, string description)
         {
@@ -28,13 +29,15 @@ namespace vspd
             strictBaudrate = model.StrictBaudrate;
             insBackup = model.In.Select(PortVM.Snapshot).ToList();
             outsBackup = model.Out.Select(PortVM.Snapshot).ToList();
-            Editor = new E { DataContext = this };
         }
 
         public string Name => model.Type + " " + model.Name;
         public string Description { get; }
         public string SaveButtonTitle => model.IsCreated ? Properties.Resources.Edit_Button_Create : Properties.Resources.Edit_Button_Save;
-        public FrameworkElement Editor { get; }
+        /// <summary>
+        /// Made on first use, so that its bindings read the derived editor's ports.
+        /// </summary>
+        public FrameworkElement Editor => editor ?? (editor = new E { DataContext = this });
 
         /// <summary>
         /// The bundle's own name as the user edits it; left empty, the save generates one.
@@ -59,7 +62,7 @@ namespace vspd
 
         protected abstract IEnumerable<PortVM> GetOutputs();
 
-        public virtual bool Save()
+        public bool Save()
         {
             var ports = GetInputs().Concat(GetOutputs()).ToList();
             foreach (var port in ports)
@@ -71,9 +74,7 @@ namespace vspd
                 return false;
             }
 
-            model.Id = model.Id ?? MainWindowVM.Instance.NewBundleId(model.Type);
-            model.Name = string.IsNullOrEmpty(BundleName) ? GeneratedName : BundleName;
-            model.StrictBaudrate = StrictBaudrate;
+            SaveValues();
             error = Control.Instance.SaveBundle(model) ? SavePorts() : Properties.Resources.Error_Bundle;
             if (error != null)
             {
@@ -87,6 +88,16 @@ namespace vspd
             }
             MainWindowVM.Instance.CommitEdit(this);
             return true;
+        }
+
+        /// <summary>
+        /// Gives the bundle its id, when it has none yet, and the values edited here.
+        /// </summary>
+        protected virtual void SaveValues()
+        {
+            model.Id = model.Id ?? MainWindowVM.Instance.NewBundleId(model.Type);
+            model.Name = string.IsNullOrEmpty(BundleName) ? GeneratedName : BundleName;
+            model.StrictBaudrate = StrictBaudrate;
         }
 
         public void Cancel()

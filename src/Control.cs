@@ -26,7 +26,7 @@ namespace vspd
 
         private Control()
         {
-            isConnected = CDLL.Connect();
+            IsConnected = CDLL.Connect();
         }
 
         public bool IsConnected

@@ -77,12 +77,12 @@ namespace vspd.pair
             yield return Out;
         }
 
-        public override bool Save()
+        protected override void SaveValues()
         {
+            base.SaveValues();
             model.User = UserSession ? model.User ?? Environment.UserName : null;
             model.DTR = DTR;
             model.RTS = RTS;
-            return base.Save();
         }
 
         /// <summary>

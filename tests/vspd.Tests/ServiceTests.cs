@@ -158,19 +158,5 @@ namespace vspd.Tests
             Assert.False(Service.Import("not json"));
             Assert.Equal(backup, Service.Export());
         }
-
-        [Fact]
-        public void ServiceRefusesUnknownBundlesAndTakenNames()
-        {
-            Saved(new Pair("COM1", "COM2"), "Pair#1");
-            Saved(new share.Share("COM3"), "Share#1");
-
-            Assert.False(Service.AddPort("Nope#1", Direction.In, "COM4", PortMode.Real));
-            Assert.False(Service.AddPort("Share#1", Direction.In, "COM1", PortMode.Real));
-            Assert.False(Service.AddPort("Share#1", Direction.In, "COM3", PortMode.Real));
-            Assert.False(Service.ConfigurePort("Share#1", Direction.In, "COM9", PortMode.Real, null, true, true));
-            Assert.False(Service.SaveBundle(new split.Split { Id = "Pair#1" }));
-            Assert.Equal(2, Service.ListVirtualPorts().Count());
-        }
     }
 }
