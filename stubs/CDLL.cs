@@ -23,6 +23,8 @@ namespace vspd
             public string UserSession;
         }
 
+        // What an application opening the port would change: here only an imported state sets it.
+#pragma warning disable CS0649
         private class PortState
         {
             public string Name;
@@ -38,6 +40,7 @@ namespace vspd
             public string Application;
             public List<ProgramAccess> Acl = new List<ProgramAccess>();
         }
+#pragma warning restore CS0649
 
         private class BundleState
         {
