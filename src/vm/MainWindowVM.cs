@@ -384,7 +384,7 @@ namespace vspd.vm
                         ).Select(p => p.Name)
                 );
             }
-            return new BusyPorts() { ports = busyPorts.Concat(virtPorts).Distinct() };
+            return new BusyPorts() { ports = busyPorts.Concat(virtPorts).Distinct().ToList() };
         }
 
         public IEnumerable<string> GetUsedPorts()
