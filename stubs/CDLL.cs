@@ -101,20 +101,19 @@ namespace vspd
                 port.Id = state.NextInstance++;
         }
 
+        /// <summary>
+        /// The VSPD and virtual ports; a switcher port is not among them.
+        /// </summary>
         public static VirtualPort[] ListVirtualPorts()
-            => state.Bundles.SelectMany(b => b.In.Concat(b.Out).Where(p => p.Id != 0)
+            => state.Bundles.SelectMany(b => b.In.Concat(b.Out).Where(p => p.Mode == PortMode.VSPD || p.Mode == PortMode.Virtual)
                     .Select(p => new VirtualPort { Id = p.Id, Name = p.Name, UserSession = b.User }))
                 .ToArray();
 
         public static bool SaveBundle(string id, BundleType type, string name, bool strictBaudrate, string user, SignalLine dtr, SignalLine rts)
         {
-            if (string.IsNullOrEmpty(id))
-                return false;
             var bundle = FindBundle(id);
             if (bundle == null)
                 state.Bundles.Add(bundle = new BundleState { Id = id, Type = type });
-            else if (bundle.Type != type)
-                return false;
             bundle.Name = name;
             bundle.StrictBaudrate = strictBaudrate;
             bundle.User = user;
@@ -123,7 +122,18 @@ namespace vspd
             return true;
         }
 
-        public static bool DeleteBundle(string id) => state.Bundles.RemoveAll(b => b.Id == id) > 0;
+        /// <summary>
+        /// Its shared ports' permissions go with it.
+        /// </summary>
+        public static bool DeleteBundle(string id)
+        {
+            var bundle = FindBundle(id);
+            if (bundle == null)
+                return false;
+            foreach (var port in bundle.In.Concat(bundle.Out).Where(p => p.Mode == PortMode.Shared))
+                state.SharedPorts.Remove(port.Name);
+            return state.Bundles.Remove(bundle);
+        }
 
         /// <summary>
         /// A name is taken when it stands on the same side of the bundle or in another bundle.
@@ -241,8 +251,11 @@ namespace vspd
             }
         }
 
+        /// <summary>
+        /// A null or empty user both mean no user session.
+        /// </summary>
         private static BundleState FindPair(string com, string user)
-            => state.Bundles.FirstOrDefault(b => b.User == user
+            => state.Bundles.FirstOrDefault(b => (b.User ?? "") == (user ?? "")
                 && b.In.Concat(b.Out).Any(p => p.Mode == PortMode.VSPD && p.Name == com));
 
         private static readonly int EntrySize = Marshal.SizeOf(typeof(QueryRespPair3));

@@ -22,7 +22,7 @@ namespace vspd.pair
         {
             Out = new PortVM.Vspd(busyPorts, model.Out[0]);
             ConfigureOutCmd = new Command(_ => Out.Configure(), null);
-            UserSession = model.User != null;
+            UserSession = !string.IsNullOrEmpty(model.User);
             dtr = model.DTR;
             rts = model.RTS;
             Wirings = wirings.OrderBy(w => w).ToList();
@@ -32,7 +32,7 @@ namespace vspd.pair
         public Command ConfigureOutCmd { get; }
 
         /// <summary>
-        /// Whether the pair's ports belong to this user's session only.
+        /// Whether the pair's ports belong to this user's session only; a null or empty user is none.
         /// </summary>
         public bool UserSession { get; set; }
 
@@ -80,7 +80,7 @@ namespace vspd.pair
         protected override void SaveValues()
         {
             base.SaveValues();
-            model.User = UserSession ? model.User ?? Environment.UserName : null;
+            model.User = !UserSession ? null : string.IsNullOrEmpty(model.User) ? Environment.UserName : model.User;
             model.DTR = DTR;
             model.RTS = RTS;
         }

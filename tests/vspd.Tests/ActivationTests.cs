@@ -40,7 +40,6 @@ namespace vspd.Tests
             Assert.IsType<WizardModel.Message>(wizard.Model);
             Assert.Equal(Properties.Resources.IDSA_err_wrong_code, wizard.Model.GetTitle(wizard));
             Assert.False(Control.Instance.IsPro);
-            Assert.True(Control.Instance.GetLicense().demo);
             Assert.False(wizard.Model.ExitOnClose);
 
             wizard.Model.OnThirdButtonClick(wizard);

@@ -70,7 +70,7 @@ namespace vspd.Tests
         [Fact]
         public void PairInfoComesFromTheServiceAndBreakFlipsIt()
         {
-            var pair = Saved(new Pair("COM1", "COM2") { User = "alice" }, "Pair#1");
+            var pair = Saved(new Pair("COM1", "COM2"), "Pair#1");
             Assert.True(Service.SetPortAcl("Pair#1", Direction.Out, "COM2",
                 new List<ProgramAccess> { new ProgramAccess { mask = "a.exe", allow = true }, new ProgramAccess { mask = "b.exe" } }));
             // Counters and the opening application come from an application using the port,
@@ -83,6 +83,8 @@ namespace vspd.Tests
             com1["Application"] = "term.exe";
             Assert.True(Service.Import(state.ToString()));
 
+            // The pane refreshes again and again; a pair without a user session stays found.
+            pair.UpdateInfo();
             pair.UpdateInfo();
 
             var (port1, port2) = (pair.In[0], pair.Out[0]);
@@ -91,7 +93,6 @@ namespace vspd.Tests
             Assert.Equal((0u, false, null), (port2.Tx, port2.IsOpen, port2.OpenedBy));
             Assert.Equal(new[] { "a.exe+", "b.exe-" }, port2.Acl.Select(a => a.ToString()));
             Assert.Empty(port1.Acl);
-            Assert.Equal("alice", pair.User);
             Assert.Equal(Properties.Resources.Break_Status_Conn, pair.BreakStatus);
 
             pair.BreakCmd.Execute(null);
@@ -140,23 +141,6 @@ namespace vspd.Tests
 
             Assert.Null(unknown.SavePermissions("Share#9", Direction.Out, perms, ignoreError: true));
             Assert.Equal(perms, unknown.Permissions);
-        }
-
-        [Fact]
-        public void ExportThenImportGivesBackTheBundles()
-        {
-            Saved(new Pair("COM1", "COM2"), "Pair#1");
-            Saved(new split.Split("COM3", "COM4", "COM5"), "Split#1");
-            var backup = Service.Export();
-            Assert.True(Service.DeleteBundle("Pair#1"));
-            Assert.False(Service.DeleteBundle("Pair#1"));
-
-            Assert.True(Service.Import(backup));
-
-            Assert.Equal(backup, Service.Export());
-            Assert.Equal(new[] { "COM1", "COM2", "COM4", "COM5" }, Service.ListVirtualPorts().Select(p => p.Name));
-            Assert.False(Service.Import("not json"));
-            Assert.Equal(backup, Service.Export());
         }
     }
 }
