@@ -67,15 +67,24 @@ namespace vspd
             var ports = GetInputs().Concat(GetOutputs()).ToList();
             foreach (var port in ports)
                 port.ConfigurationError = null;
-            var error = ports.Select(p => p.Error).FirstOrDefault(e => e != null);
+            var error = ports.Select(p => p.Error).FirstOrDefault(e => e != null)
+                        ?? (Editor as IPortEditorValidator)?.GetError();
             if (error != null)
             {
                 Alert.Notify(error, MessageBoxImage.Exclamation);
                 return false;
             }
 
-            SaveValues();
-            error = Control.Instance.SaveBundle(model) ? SavePorts() : Properties.Resources.Error_Bundle;
+            // A new bundle stands in the service before its ports are added. The bundle's own
+            // values, its generated name among them, are saved once its ports are, so that a save
+            // that fails on a port leaves them as they were.
+            model.Id = model.Id ?? MainWindowVM.Instance.NewBundleId(model.Type);
+            error = model.IsCreated && !Control.Instance.SaveBundle(model) ? Properties.Resources.Error_Bundle : SavePorts();
+            if (error == null)
+            {
+                SaveValues();
+                error = Control.Instance.SaveBundle(model) ? null : Properties.Resources.Error_Bundle;
+            }
             if (error != null)
             {
                 Alert.Notify(error, MessageBoxImage.Hand);
@@ -91,11 +100,10 @@ namespace vspd
         }
 
         /// <summary>
-        /// Gives the bundle its id, when it has none yet, and the values edited here.
+        /// Gives the bundle the values edited here.
         /// </summary>
         protected virtual void SaveValues()
         {
-            model.Id = model.Id ?? MainWindowVM.Instance.NewBundleId(model.Type);
             model.Name = string.IsNullOrEmpty(BundleName) ? GeneratedName : BundleName;
             model.StrictBaudrate = StrictBaudrate;
         }
@@ -175,7 +183,7 @@ namespace vspd
 
         /// <summary>
         /// Deletes the port from the service; a port with no name is not in the service. Its
-        /// permissions go with it.
+        /// permissions and instance number go with it.
         /// </summary>
         protected void DelPort(string bundleId, Direction dir, Port port)
         {
@@ -183,6 +191,7 @@ namespace vspd
                 return;
             Control.Instance.DeletePort(bundleId, dir, port.Name);
             port.Permissions = null;
+            port.Id = -1;
         }
 
         protected bool AddPort(Direction dir, PortVM vm)

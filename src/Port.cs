@@ -48,6 +48,12 @@ namespace vspd
             kv => new SharedPortApp { Port = this, Name = kv.Key, Permission = kv.Value });
 
         /// <summary>
+        /// Tells the views that the applications changed, as saving them changes Permissions in
+        /// place.
+        /// </summary>
+        public void OnAppsChanged() => OnPropertyChanged(nameof(Apps));
+
+        /// <summary>
         /// Takes the state of an entry of the service's answer when the entry is this port's;
         /// ptr is the entry's address, which its string and ACL offsets count from.
         /// </summary>

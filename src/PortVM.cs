@@ -23,6 +23,7 @@ namespace vspd
         private readonly BusyPorts busyPorts;
         private readonly PortMode type;
         private string name;
+        private bool isMain;
         private string configurationError;
         private string settings;
         private bool canWrite;
@@ -56,7 +57,15 @@ namespace vspd
 
         public virtual PortMode Type => type;
 
-        public bool IsMain { get; set; }
+        public bool IsMain
+        {
+            get => isMain;
+            set
+            {
+                if (SetField(ref isMain, value, nameof(IsMain)))
+                    OnPropertyChanged(nameof(Icon));
+            }
+        }
 
         /// <summary>
         /// False where the port's read and write permissions are edited elsewhere.

@@ -5,9 +5,11 @@ using System.Windows.Controls;
 
 namespace vspd.share
 {
-    public partial class EditPane : UserControl
+    public partial class EditPane : UserControl, IPortEditorValidator
     {
         public EditPane() => InitializeComponent();
+
+        public string GetError() => Apps.GetError();
     }
 
     /// <summary>

@@ -837,6 +837,7 @@ namespace vspd.vm
                 {
                     Alert.Notify(string.Format(Properties.Resources.Share_Error_SetPermission, s), MessageBoxImage.Hand);
                 }
+                port.OnAppsChanged();
             }, app);
             BeginPortEditing(vm);
         }
