@@ -21,14 +21,13 @@ namespace vspd
         public string GetError()
         {
             var vm = (PermissionsVM)DataContext;
-            // Index i is used for both the view model and Table.Items, so this assumes both hold
-            // the rows in the same order.
+            // The grid may be sorted, so the row is looked up again among Table.Items.
             for (var i = 0; i < vm.Count; i++) //data table instead of items in case of sorting
             {
                 var error = vm[i].Error;
                 if (error != null)
                 {
-                    SelectCell(i);
+                    SelectCell(Table.Items.IndexOf(vm[i]));
                     return error;
                 }
             }

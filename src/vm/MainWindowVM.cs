@@ -480,6 +480,7 @@ namespace vspd.vm
             // Missing key or missing value reads as false; only the DWORD 1 counts as set.
             bool ReadOptionEx(RegistryKey rk, string name) => (int?)rk?.GetValue(name) == 1;
             using (var rkOptions = Registry.LocalMachine.OpenSubKey(REG_KEY))
+            using (var rkDriver = Registry.LocalMachine.OpenSubKey(@"SYSTEM\CurrentControlSet\Services\evserial9"))
             {
                 bool ReadOption(string name) => ReadOptionEx(rkOptions, name);
                 options = new ServiceOptions()
@@ -488,7 +489,7 @@ namespace vspd.vm
                     IgnoreErrors = ReadOption("IgnoreError"),
                     MainPortOnly = ReadOption("SendDataOnlyMainPort"),
                     SupportPrinters = ReadOption("Prints"),
-                    StrictBaudrate = ReadOptionEx(Registry.LocalMachine.OpenSubKey(@"SYSTEM\CurrentControlSet\Services\evserial9"), "StrictBaudrate"),
+                    StrictBaudrate = ReadOptionEx(rkDriver, "StrictBaudrate"),
                 };
 
                 if (rkOptions != null)
@@ -663,7 +664,7 @@ namespace vspd.vm
                 return;
             }
             // Each bundle is deleted from the service one by one, then local lists are cleared
-            // without rebuilding tabs.
+            // without rebuilding tabs and the selection goes, which brings back the default pane.
             foreach (var bundle in bundles)
             {
                 Control.Instance.DeleteBundle(bundle.Id);
@@ -674,6 +675,7 @@ namespace vspd.vm
                 category.Children.Clear();
             }
             Ports.Clear();
+            Selected = null;
         }
 
         /// <summary>
@@ -777,7 +779,11 @@ namespace vspd.vm
         {
             // Deleting asks for confirmation unless ConfirmDelete is exactly 0; a missing key or
             // value means ask.
-            get => (int?)Registry.CurrentUser.OpenSubKey(REG_KEY)?.GetValue("ConfirmDelete") != 0;
+            get
+            {
+                using (var rkUser = Registry.CurrentUser.OpenSubKey(REG_KEY))
+                    return (int?)rkUser?.GetValue("ConfirmDelete") != 0;
+            }
         }
 
         public void TabChanged(object newTab)
