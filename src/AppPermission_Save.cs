@@ -1,12 +1,5 @@
-using Eltima;
 using System.Collections.Generic;
-using System.IO.Pipes;
 using System.Linq;
-using System.Net.Sockets;
-using System.Runtime.Serialization.Json;
-using System.Windows;
-using System.Windows.Controls;
-using vspd;
 
 namespace vspd
 {

@@ -1,20 +1,9 @@
 #pragma warning disable 1591
 
-using System;
 using System.Runtime.InteropServices;
-using System.Windows;
-using System.Windows.Controls;
 using Microsoft.Win32;
-using Newtonsoft.Json;
 using vspd.vm;
 using vspd.wiring;
-using Enum = System.Enum;
-using Path = System.Windows.Shapes.Path;
-using System.ServiceProcess;
-using System.Windows.Markup;
-using System.Xaml;
-using System.Security.Cryptography.X509Certificates;
-using System.IO;
 
 namespace vspd
 {

@@ -1,10 +1,5 @@
-using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reactive.Linq;
-using System.Windows.Controls;
-using Reactive.Bindings;
-using Reactive.Bindings.Helpers;
 using vspd.vm;
 
 namespace vspd.merge

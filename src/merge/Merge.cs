@@ -1,7 +1,5 @@
-using System;
 using System.Windows;
 using vspd.vm;
-using static vspd.Bundle;
 
 namespace vspd.merge
 {
