@@ -16,25 +16,25 @@ namespace vspd
         {
             // Only the first port on each side is queried, so FixInvariants must have run before
             // this.
-            var InPort  = In [0];
-            var OutPort = Out[0];
+            var inPort  = In [0];
+            var outPort = Out[0];
 
             // An Id of -1 means unresolved; ports are matched by name within this pair's user
             // session.
-            if (InPort.Id == -1 || OutPort.Id == -1)
+            if (inPort.Id == -1 || outPort.Id == -1)
             {
                 foreach (var p in Control.Instance.ListVirtualPorts())
                 {
                     if (p.UserSession != User) continue;
-                    if (p.Name == InPort .Name) InPort .Id = (int)p.Id;
-                    else if (p.Name == OutPort.Name) OutPort.Id = (int)p.Id;
+                    if (p.Name == inPort .Name) inPort .Id = (int)p.Id;
+                    else if (p.Name == outPort.Name) outPort.Id = (int)p.Id;
                 }
             }
 
             Control.Instance.QueryPair(Com1, User, (ptr, p3) =>
             {
-                InPort .UpdateVirtualPort(ptr, p3);
-                OutPort.UpdateVirtualPort(ptr, p3);
+                inPort .UpdateVirtualPort(ptr, p3);
+                outPort.UpdateVirtualPort(ptr, p3);
 
                 StrictBaudrate = p3.State.HasFlag(Status.StrictBaudrate);
                 // A zero offset means the driver sent no session name, so User becomes empty.

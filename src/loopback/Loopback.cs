@@ -28,28 +28,28 @@ public class Loopback : Bundle
 
     public override void UpdateInfo()
     {
-        var InPort = In[0];
+        var inPort = In[0];
 
         // An Id of -1 means the port is not yet linked; it takes the Id of the virtual port with
         // the same name that has no user session.
-        if (InPort.Id == -1)
+        if (inPort.Id == -1)
         {
             foreach (var virtualPort in Control.Instance.ListVirtualPorts())
             {
                 if (virtualPort.UserSession == null)
                 {
-                    if (virtualPort.Name == InPort.Name)
+                    if (virtualPort.Name == inPort.Name)
                     {
-                        InPort.Id = (int) virtualPort.Id;
+                        inPort.Id = (int) virtualPort.Id;
                     }
                 }
             }
         }
 
         // Port details and the strict-baudrate flag come from the driver's current pair state.
-        Control.Instance.QueryPair(InPort.Name, User, (p, p3) =>
+        Control.Instance.QueryPair(inPort.Name, User, (p, p3) =>
         {
-            InPort.UpdateVirtualPort(p, p3);
+            inPort.UpdateVirtualPort(p, p3);
             StrictBaudrate = p3.State.HasFlag(Status.StrictBaudrate);
         });
     }

@@ -38,7 +38,7 @@ namespace vspd.merge
 			=> SaveDirection(false) switch
 			{
 				null when model.In.Count <= 1 => Properties.Resources.Merge_Error_2Ports,
-				var nul => nul,
+				var error => error,
 			};
 	}
 }

@@ -55,8 +55,8 @@ namespace vspd.share
 
             string newName = Com1.Name;
             // Both ports carry the same name, so a rename must replace both of them.
-            bool iRename = newName != model.In[0].Name;
-            if (iRename)
+            bool renamed = newName != model.In[0].Name;
+            if (renamed)
             {
                 // ports in sharing: remove and recreate both ports
                 DelPort(model.Id, Direction.In, model.In[0]);
@@ -82,7 +82,7 @@ namespace vspd.share
                     model.OutMain = newName;
             }
 
-            SaveConfig(Direction.In, Com1, model.In[0], iRename);
+            SaveConfig(Direction.In, Com1, model.In[0], renamed);
 
             // Permissions are written only when the port config saved without error.
             if (Com1.Error == null)

@@ -47,7 +47,7 @@ namespace vspd.vm
         };
 
         public static readonly TabVM AllTab = new TabVM("tab-all.png");
-        private TabVM nw = AllTab;
+        private TabVM selectedTab = AllTab;
 
         public MainWindowVM()
         {
@@ -413,19 +413,19 @@ namespace vspd.vm
 
                 foreach (string dev in rkSerial.GetValueNames())
                 {
-                    bool of(string prefix) => dev.StartsWith(prefix, StringComparison.InvariantCultureIgnoreCase);
+                    bool HasPrefix(string prefix) => dev.StartsWith(prefix, StringComparison.InvariantCultureIgnoreCase);
 
                     var port = (string)rkSerial.GetValue(dev);
                     // Several device entries can map to the same port name; once any entry marks a
                     // port virtual it stays virtual, whatever order the registry lists the values
                     // in.
-                    if (!ports.TryGetValue(port, out var isvirtual))
-                        isvirtual = false;
-                    bool isvirtual1 = of(@"\Device\VSerial")
-                            || of(@"\Device\SharedSerial")
-                            || of(@"SerailShare_")
-                            || (of(@"\Device\") && dev.EndsWith("SerSwUnic2"));
-                    ports[port] = isvirtual || isvirtual1;
+                    if (!ports.TryGetValue(port, out var isVirtual))
+                        isVirtual = false;
+                    bool isVirtualDevice = HasPrefix(@"\Device\VSerial")
+                            || HasPrefix(@"\Device\SharedSerial")
+                            || HasPrefix(@"SerailShare_")
+                            || (HasPrefix(@"\Device\") && dev.EndsWith("SerSwUnic2"));
+                    ports[port] = isVirtual || isVirtualDevice;
                 }
 
                 return ports;
@@ -697,15 +697,15 @@ namespace vspd.vm
 
         public TabVM SelectedTab
         {
-            get => nw;
+            get => selectedTab;
             set
             {
-                if (object.Equals(nw, value))
+                if (object.Equals(selectedTab, value))
                 {
                     return;
                 }
 
-                nw = value;
+                selectedTab = value;
                 OnPropertyChanged(nameof(ListVisibility));
                 OnPropertyChanged(nameof(ListPlaceholderVisibility));
                 OnPropertyChanged(nameof(SelectedTab));
@@ -792,17 +792,17 @@ namespace vspd.vm
             ShowDefaultPane();
             // On a typed tab the list holds bundles directly; on the all tab it holds non-empty
             // categories.
-            IEnumerable<TreeItem> categories;
+            IEnumerable<TreeItem> items;
             if (SelectedTab.BundleType != null)
             {
                 var type = SelectedTab.BundleType;
-                categories = bundles.Where(b => b.Type == type);
+                items = bundles.Where(b => b.Type == type);
             }
             else
             {
-                categories = this.categories.Where(c => c.Children.Count > 0).OfType<TreeItem>();
+                items = categories.Where(c => c.Children.Count > 0).OfType<TreeItem>();
             }
-            Ports = new ObservableCollection<TreeItem>(categories);
+            Ports = new ObservableCollection<TreeItem>(items);
         }
 
         public override void DeleteSelected()
