@@ -35,10 +35,8 @@ namespace vspd
 
         string GetVersion()
         {
-            var _Version = "Version:";
-            var _Build = "Build:";
             var version = typeof(AboutWindow).Assembly.GetName().Version;
-            return _Version + " " + version.ToString(2) + " (" + _Build + " " + version.ToString(3) + ")";
+            return "Version: " + version.ToString(2) + " (Build: " + version.ToString(3) + ")";
         }
 
         private void Hyperlink_Click(object sender, RoutedEventArgs e)
@@ -54,11 +52,9 @@ namespace vspd
 
         private void Window_KeyDown(object sender, KeyEventArgs e)
         {
-            var _Registered = "Registered To:";
-            var _LicenseType = "License Type:";
             // Only plain Ctrl+C copies; the equality test ignores Ctrl+Shift+C.
             if (e.Key == Key.C && Keyboard.Modifiers == ModifierKeys.Control)
-                Clipboard.SetText(Version + "\r\n" + _Registered + " " + Registered + "\r\n" + _LicenseType + " " + License + "\r\n");
+                Clipboard.SetText(Version + "\r\nRegistered To: " + Registered + "\r\nLicense Type: " + License + "\r\n");
         }
     }
 }

@@ -109,7 +109,7 @@ namespace vspd
         /// <summary>
         /// Enable CTS Out-Bound
         /// </summary>
-        HW = 0x00000080,
+        HW = RTS_HANDSHAKE,
 
         /// <summary>
         /// Enable AUTO_RECEIVE & AUTO_TRANSMIT & RTS_CONTROL

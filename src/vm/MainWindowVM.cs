@@ -186,8 +186,8 @@ namespace vspd.vm
             OnPropertiesChanged(nameof(ListVisibility), nameof(ListPlaceholderVisibility));
         }
 
-        public override Visibility ListVisibility => Ports.Count == 0 ? System.Windows.Visibility.Hidden : System.Windows.Visibility.Visible;
-        public override Visibility ListPlaceholderVisibility => Ports.Count == 0 ? System.Windows.Visibility.Visible : System.Windows.Visibility.Hidden;
+        public override Visibility ListVisibility => Ports.Count == 0 ? Visibility.Hidden : Visibility.Visible;
+        public override Visibility ListPlaceholderVisibility => Ports.Count == 0 ? Visibility.Visible : Visibility.Hidden;
 
         public Command CreateCmd { get; }
         protected override void ShowDefaultPane()
