@@ -33,9 +33,9 @@ namespace vspd.complex
 
     public override void FixInvariants()
     {
-      // Ensures the output side holds many ports and allows real, virtual and shared modes.
+      // Ensures the input side holds many ports and allows real, virtual and shared modes.
       this.EnsureMany(false, PortMode.Real, PortMode.Virtual, PortMode.Shared);
-      // Ensures the same for the input side.
+      // Ensures the same for the output side.
       this.EnsureMany(true, PortMode.Real, PortMode.Virtual, PortMode.Shared);
     }
   }
